@@ -1,0 +1,7 @@
+using Ixtetor.Vcp.Modularity;
+
+namespace Ixtetor.AIManagement;
+
+public class AIManagementApplicationContractsModule : VcpModule
+{
+}

@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Integration.Chat;
+
+public class AIChatCompletionIntegrationRequestDto
+{
+    public List<AIChatMessageIntegrationDto> Messages { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Integration.Chat;
+
+public class AIChatCompletionIntegrationResponseDto
+{
+    public string Content { get; set; }
+}

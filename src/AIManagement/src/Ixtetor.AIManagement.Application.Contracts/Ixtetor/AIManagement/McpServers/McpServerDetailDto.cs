@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.McpServers;
+
+public class McpServerDetailDto : McpServerDto
+{
+    public string Description { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Ixtetor.AIManagement.McpServers;
+
+public class McpServerGetListInput
+{
+}

@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.McpServers;
+
+public class WorkspaceMcpServerConnectionInput
+{
+    public Guid McpServerId { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Ixtetor.AIManagement.WorkspaceDataSources;
+
+public class WorkspaceDataSourceGetListInput
+{
+}

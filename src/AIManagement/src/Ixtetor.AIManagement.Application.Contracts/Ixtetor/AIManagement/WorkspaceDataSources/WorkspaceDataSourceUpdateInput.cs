@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.WorkspaceDataSources;
+
+public class WorkspaceDataSourceUpdateInput
+{
+    public string FileName { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class EmbedderProviderDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class VectorStoreProviderDto
+{
+    public string Name { get; set; }
+}

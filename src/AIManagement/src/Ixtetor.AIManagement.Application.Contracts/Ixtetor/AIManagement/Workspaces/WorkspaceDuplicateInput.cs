@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class WorkspaceDuplicateInput
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class WorkspaceGetListInput
+{
+}

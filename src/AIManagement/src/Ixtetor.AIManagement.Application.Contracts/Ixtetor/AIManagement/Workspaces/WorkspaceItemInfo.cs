@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class WorkspaceItemInfo
+{
+    public string Name { get; set; }
+}

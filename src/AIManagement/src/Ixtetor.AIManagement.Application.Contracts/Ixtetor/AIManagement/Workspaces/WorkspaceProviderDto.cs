@@ -1,0 +1,6 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class WorkspaceProviderDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,10 @@
+namespace Ixtetor.AIManagement.Workspaces;
+
+public class WorkspaceUpdateInput
+{
+    public string Provider { get; set; }
+    public string ModelName { get; set; }
+    public string ApiKey { get; set; }
+    public string ApiBaseUrl { get; set; }
+    public string SystemPrompt { get; set; }
+}

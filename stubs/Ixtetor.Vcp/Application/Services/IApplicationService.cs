@@ -1,0 +1,6 @@
+// Stand-in for Vcp.
+namespace Ixtetor.Vcp.Application.Services;
+
+public interface IApplicationService
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for Vcp.
+namespace Ixtetor.Vcp.DependencyInjection;
+
+public interface ITransientDependency
+{
+}
