@@ -7,7 +7,6 @@ using Ixtetor.Vcp.Http.Client.ClientProxying;
 
 namespace Ixtetor.AIManagement.Integration.Chat;
 
-
 [IntegrationService]
 [Dependency(ReplaceServices = true)]
 [ExposeServices(typeof(IAIChatCompletionIntegrationService), typeof(AIChatCompletionClientProxy))]

@@ -6,7 +6,7 @@ using Ixtetor.Vcp.Http.Client.ClientProxying;
 
 namespace Ixtetor.AIManagement.Integration.Configuration;
 
- [IntegrationService]
+[IntegrationService]
 [Dependency(ReplaceServices = true)]
 [ExposeServices(typeof(IWorkspaceConfigurationIntegrationService), typeof(WorkspaceConfigurationIntegrationClientProxy))]
 public class WorkspaceConfigurationIntegrationClientProxy : ClientProxyBase<IWorkspaceConfigurationIntegrationService>, IWorkspaceConfigurationIntegrationService

@@ -5,7 +5,7 @@ using Ixtetor.Vcp.Http.Client.ClientProxying;
 
 namespace Ixtetor.AIManagement.Integration.Workspaces;
 
- [IntegrationService]
+[IntegrationService]
 [Dependency(ReplaceServices = true)]
 [ExposeServices(typeof(IWorkspaceIntegrationService), typeof(WorkspacesIntegrationClientProxy))]
 public class WorkspacesIntegrationClientProxy : ClientProxyBase<IWorkspaceIntegrationService>, IWorkspaceIntegrationService

@@ -6,7 +6,7 @@ using Ixtetor.Vcp.VirtualFileSystem;
 
 namespace Ixtetor.AIManagement;
 
-[DependsOn(typeof(AIManagementApplicationContractsModule) ,typeof(VcpHttpClientModule))]
+[DependsOn(typeof(AIManagementApplicationContractsModule), typeof(VcpHttpClientModule))]
 public class AIManagementHttpApiClientModule : VcpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)

@@ -10,7 +10,7 @@ namespace Ixtetor.AIManagement.Client.Configuration;
 
 [Dependency(ReplaceServices = true)]
 [ExposeServices(typeof(IWorkspaceSaver))]
-public class IntegrationWorkspaceSaver : IWorkspaceSaver , ITransientDependency
+public class IntegrationWorkspaceSaver : IWorkspaceSaver, ITransientDependency
 {
     public IntegrationWorkspaceSaver(IWorkspaceIntegrationService workspaceIntegrationService)
     {
